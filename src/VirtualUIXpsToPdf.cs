@@ -23,7 +23,7 @@ namespace XpsToPdf
         {
             // Empty after a successful call; LastError returns null only before the first call.
             m_LastError = "";
-            bool flag = false;
+            bool bSaved = false;
 
             bool bXpsLoaded = false;
             // Same folder and name, e.g. "C:\in\a.xps" gives "C:\in\a.pdf".
@@ -49,7 +49,7 @@ namespace XpsToPdf
                 try
                 {
                     pdf.SaveToFile( tgtFileName );
-                    flag = true;
+                    bSaved = true;
                 }
                 catch ( Exception exc )
                 {
@@ -59,7 +59,7 @@ namespace XpsToPdf
 
             pdf.Close();
 
-            return flag;
+            return bSaved;
         }
 
         [ComVisibleAttribute( true )]
